@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO.Compression;
 using System.Windows.Forms;
-using static DraveLio.Common.Yardımcı;
 using System.Runtime.CompilerServices;
+using DraveLio;
 
 /// <summary>
 /// Main window: hosts five pages placed at the same spot, of which one is shown at a time, plus the

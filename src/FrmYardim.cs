@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using DraveLio;
 
 public partial class FrmYardim : Form
 {

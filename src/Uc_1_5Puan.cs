@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DraveLio;
 
 public partial class Uc_1_5Puan : UserControl
 {
@@ -9,7 +10,7 @@ public partial class Uc_1_5Puan : UserControl
 
     Akv._Matrah Matrah;
 
-    Uc_Anahtar Anahtar;
+    Uc_1_5_Puan Anahtar;
 
     int PnlX, PnlY;
 
@@ -101,7 +102,7 @@ public partial class Uc_1_5Puan : UserControl
     //Anahtar yukleme
     private void Uc_1_5Puan_Load(object sender, EventArgs e)
     {
-        Anahtar = new Uc_Anahtar();
+        Anahtar = new Uc_1_5_Puan();
         UcKontrol_Ayarla(Anahtar);
 
         Anahtar.Değişti += Anahtar_Değişti;

@@ -8,6 +8,8 @@ public partial class Uc_1_5_Puan : UserControl
         InitializeComponent();
     }
 
+    public event EventHandler Değişti;
+
     private void Pic_Kapat_Click(object sender, EventArgs e)
     {
         this.Visible = false;

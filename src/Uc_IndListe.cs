@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DraveLio;
 
 /// <summary>
 /// Movable inner panel listing exemptions (Tip 1) or deductions (Tip 2) for the current year and

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DraveLio;
 
 // Teşvikli yatırımlarda kurum kazancı matrahı için kazanç dağıtım anahtarı
 

@@ -9,6 +9,7 @@ using PictureBox = System.Windows.Forms.PictureBox;
 using Point = System.Drawing.Point;
 using ToolTip = System.Windows.Forms.ToolTip;
 using UserControl = System.Windows.Forms.UserControl;
+using DraveLio;
 
 /// <summary>
 /// Floating panel for one quarter's incentive-investment earnings. Grid rows 0..n-1 are

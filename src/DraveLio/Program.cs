@@ -11,6 +11,7 @@ namespace DraveLio
     {
       // Set before any form exists, so later reads see the start time.
       Akv.SonTarih = DateTime.Now;
+      Web_Adres.AdresleriDeğiştir();
       Application.EnableVisualStyles();
       // Both calls must come before the first window is created.
       Application.SetCompatibleTextRenderingDefault(false);

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the main window as Program.Main does, on a fixed date, and reaches into it as a user
+/// would: clicking, typing into focused boxes and editing grid cells.
+/// </summary>
+static class Ekran
+{
+    public static FrmAna Başlat(int Yil = 2026, int Ay = 12)
+    {
+        Akv.SonTarih = new DateTime(Yil, Ay, 13);
+        Web_Adres.AdresleriDeğiştir();
+        DraveLio.Ana.ResourceDosyalariAktar();
+        FrmAna F = new FrmAna();
+        F.Show();
+        Application.DoEvents();
+        return F;
+    }
+
+    public static T Alan<T>(object Nesne, string Ad)
+    {
+        return (T)Nesne.GetType().GetField(Ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Nesne);
+    }
+
+    public static void Tikla(Control Kontrol)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Kontrol, new object[] { EventArgs.Empty });
+        Application.DoEvents();
+    }
+
+    public static void Tikla(object Sahip, string Ad) { Tikla(Alan<Control>(Sahip, Ad)); }
+
+    /// <summary>
+    /// Types into a box the way a user does: focus first, then the text, then leave.
+    /// </summary>
+    public static void Yaz(object Sahip, string Ad, string Metin)
+    {
+        TextBox Kutu = Alan<TextBox>(Sahip, Ad);
+        Kutu.Focus();
+        Kutu.Text = Metin;
+        Kutu.Parent.Focus();
+        Application.DoEvents();
+    }
+
+    public static void HücreYaz(DataGridView Grid, int Sütun, int Satir, string Metin)
+    {
+        Grid.Focus();
+        Grid.CurrentCell = Grid[Sütun, Satir];
+        Grid.BeginEdit(true);
+        Grid.EditingControl.Text = Metin;
+        Grid.EndEdit();
+        Application.DoEvents();
+    }
+
+    public static T Sayfa<T>(FrmAna F, string Düğme, string Alanı) where T : Control
+    {
+        ((Button)Alan<Control>(F, Düğme)).PerformClick();
+        Application.DoEvents();
+        return Alan<T>(F, Alanı);
+    }
+
+    public static T Panel<T>(Control Sahip) where T : Control
+    {
+        return Sahip.FindForm().Controls.OfType<T>().First();
+    }
+}

@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class MatrahTestleri
+{
+    static void ListeyeEkle(Uc_Indirim Liste, string Kod, string Tutar)
+    {
+        ListBox Kodlar = Ekran.Alan<ListBox>(Liste, "LstKod");
+        Kodlar.SelectedItem = Kodlar.Items.Cast<Akv._Tür>().First(t => t.Kod == Kod);
+        Ekran.Yaz(Liste, "Txt_2", Tutar);
+        Ekran.Tikla(Liste, "Btn_Ekle");
+        Ekran.Tikla(Liste, "Btn_TOnay");
+    }
+
+    [Fact]
+    public void MatrahSayfasiPanellerleHesaplar()
+    {
+        using (FrmAna F = Ekran.Başlat())
+        {
+            Uc_MatrahBilgi M = Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi");
+            Ekran.Yaz(M, "Txt_1", "1.000.000");
+            Ekran.Tikla(M, "Btn_3");
+            Ekran.Yaz(Ekran.Panel<Uc_KKEG>(M), "Txt_1", "50.000");
+            Ekran.Tikla(M, "Btn_4");
+            ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "297", "100.000");
+            Ekran.Tikla(M, "Btn_7");
+            ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "104", "20.000");
+
+            Assert.Equal("950.000,00", Ekran.Alan<Label>(M, "Lbl_6").Text);
+            Assert.Equal("930.000,00", Ekran.Alan<Label>(M, "Lbl_8").Text);
+            Assert.Equal("930.000,00", Ekran.Alan<Label>(M, "Lbl_14").Text);
+            Assert.Equal("232.500,00", Ekran.Alan<Label>(M, "Lbl_15").Text);
+
+            Uc_VergiBilgi V = Ekran.Sayfa<Uc_VergiBilgi>(F, "Btn_Vergi", "VergiBilgi");
+            Assert.Equal("930.000,00", Ekran.Alan<TextBox>(V, "Txt_1").Text);
+            Assert.Equal("232.500,00", Ekran.Alan<TextBox>(V, "Txt_2").Text);
+        }
+    }
+}
