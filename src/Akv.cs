@@ -265,14 +265,14 @@ class Akv
 
         // 2. INDIRILECEK SANAYI KURUMLAR VERGISI İSTİSNALARI:
         AsgariIndirimListesi(ref Asgari.ISD[Çeyrek], 1, Matrah, Çeyrek);
-        double Toplam = Asgari.ISD[Çeyrek] + Asgari.ISc[Çeyrek] - Asgari.ISe[Çeyrek];
+        double Toplam = Asgari.ISD[Çeyrek] + Asgari.ISe[Çeyrek] - Asgari.ISc[Çeyrek];
         if (Toplam < 0)
             Toplam = 0;
         // 2. INDIRILECEK SANAYI KURUMLAR VERGISI İSTİSNALARI:
 
         // 3. INDIRILECEK TICARET KURUMLAR VERGISI İSTİSNALARI:
         AsgariIndirimListesi(ref Asgari.IND[Çeyrek], 2, Matrah, Çeyrek);
-        double Toplam2 = Asgari.IND[Çeyrek] + Asgari.INc[Çeyrek] - Asgari.INe[Çeyrek];
+        double Toplam2 = Asgari.IND[Çeyrek] + Asgari.INe[Çeyrek] - Asgari.INc[Çeyrek];
         if (Toplam2 < 0)
             Toplam2 = 0;
         // 3. INDIRILECEK TICARET KURUMLAR VERGISI İSTİSNALARI:

@@ -135,6 +135,8 @@ public partial class Uc_GenelBilgi : UserControl
         M.ÖhdAy = Cmb_BitişAy.SelectedIndex;
         M.Kist = Chk_Kist.Checked;
         M.KistTarih = DtKist.Value.Date;
+        // Manuel is set on the tax-base page, not here, so the rebuilt record keeps it.
+        M.Manuel = Akv.Veri.Mükellef.Manuel;
         M.Oran = Hesap.OranÖğren((int)NudYil.Value, Cmb_Çeyrek.SelectedIndex, M.Puan2, M.Puan5);
         Lbl_Oran.Text = M.Oran.ToString();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,8 +13,33 @@ using Xunit;
 /// </summary>
 static class Ekran
 {
+    /// <summary>
+    /// Message boxes seen since the window started; each is answered with Yanıt.
+    /// </summary>
+    public static readonly List<string> Mesajlar = new List<string>();
+    public static DialogResult Yanıt = DialogResult.No;
+    static Timer Yanıtçı;
+
+    static void MesajlariYanıtla()
+    {
+        Mesajlar.Clear();
+        if (Yanıtçı != null) return;
+        Yanıtçı = new Timer { Interval = 50 };
+        Yanıtçı.Tick += (s, e) =>
+        {
+            foreach (Form Kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+            {
+                FieldInfo Metin = Kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Mesajlar.Add(Metin != null ? (string)Metin.GetValue(Kutu) : Kutu.Text);
+                Kutu.DialogResult = Yanıt;
+            }
+        };
+        Yanıtçı.Start();
+    }
+
     public static FrmAna Başlat(int Yil = 2026, int Ay = 12)
     {
+        MesajlariYanıtla();
         Akv.SonTarih = new DateTime(Yil, Ay, 13);
         Web_Adres.AdresleriDeğiştir();
         DraveLio.Ana.ResourceDosyalariAktar();
@@ -31,6 +57,15 @@ static class Ekran
     public static void Tikla(Control Kontrol)
     {
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Kontrol, new object[] { EventArgs.Empty });
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// Raises a control's event through its protected On… method, as the control itself does.
+    /// </summary>
+    public static void Olay(Control Kontrol, string Yöntem, EventArgs Olay)
+    {
+        Kontrol.GetType().GetMethod(Yöntem, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Kontrol, new object[] { Olay });
         Application.DoEvents();
     }
 
@@ -53,7 +88,8 @@ static class Ekran
         Grid.Focus();
         Grid.CurrentCell = Grid[Sütun, Satir];
         Grid.BeginEdit(true);
-        Grid.EditingControl.Text = Metin;
+        if (Grid.EditingControl is ComboBox) ((ComboBox)Grid.EditingControl).SelectedItem = Metin;
+        else Grid.EditingControl.Text = Metin;
         Grid.EndEdit();
         Application.DoEvents();
     }

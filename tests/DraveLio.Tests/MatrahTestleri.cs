@@ -4,7 +4,7 @@ using Xunit;
 
 public class MatrahTestleri
 {
-    static void ListeyeEkle(Uc_Indirim Liste, string Kod, string Tutar)
+    internal static void ListeyeEkle(Uc_Indirim Liste, string Kod, string Tutar)
     {
         ListBox Kodlar = Ekran.Alan<ListBox>(Liste, "LstKod");
         Kodlar.SelectedItem = Kodlar.Items.Cast<Akv._Tür>().First(t => t.Kod == Kod);
@@ -13,19 +13,29 @@ public class MatrahTestleri
         Ekran.Tikla(Liste, "Btn_TOnay");
     }
 
+    /// <summary>
+    /// TBK 1.000.000, KKEG 50.000, exemption 297 of 100.000 and deduction 104 of 20.000, entered
+    /// on the tax-base page and its panels.
+    /// </summary>
+    internal static Uc_MatrahBilgi ÖrnekMatrah(FrmAna F)
+    {
+        Uc_MatrahBilgi M = Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi");
+        Ekran.Yaz(M, "Txt_1", "1.000.000");
+        Ekran.Tikla(M, "Btn_3");
+        Ekran.Yaz(Ekran.Panel<Uc_KKEG>(M), "Txt_1", "50.000");
+        Ekran.Tikla(M, "Btn_4");
+        ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "297", "100.000");
+        Ekran.Tikla(M, "Btn_7");
+        ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "104", "20.000");
+        return M;
+    }
+
     [Fact]
     public void MatrahSayfasiPanellerleHesaplar()
     {
         using (FrmAna F = Ekran.Başlat())
         {
-            Uc_MatrahBilgi M = Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi");
-            Ekran.Yaz(M, "Txt_1", "1.000.000");
-            Ekran.Tikla(M, "Btn_3");
-            Ekran.Yaz(Ekran.Panel<Uc_KKEG>(M), "Txt_1", "50.000");
-            Ekran.Tikla(M, "Btn_4");
-            ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "297", "100.000");
-            Ekran.Tikla(M, "Btn_7");
-            ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "104", "20.000");
+            Uc_MatrahBilgi M = ÖrnekMatrah(F);
 
             Assert.Equal("950.000,00", Ekran.Alan<Label>(M, "Lbl_6").Text);
             Assert.Equal("930.000,00", Ekran.Alan<Label>(M, "Lbl_8").Text);
