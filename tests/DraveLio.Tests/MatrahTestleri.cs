@@ -47,4 +47,28 @@ public class MatrahTestleri
             Assert.Equal("232.500,00", Ekran.Alan<TextBox>(V, "Txt_2").Text);
         }
     }
+
+    [Fact]
+    public void IstisnaListesiDiğerÇeyrekleriKorur()
+    {
+        using (FrmAna F = Ekran.Başlat())
+        {
+            Uc_MatrahBilgi M = Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi");
+            int Yil = Akv.YilKonum();
+            Akv._Istisna[,] Eski = new Akv._Istisna[3, 4];
+            Eski[0, 0] = new Akv._Istisna { Kod = "297", Tutar = 10 };
+            Eski[2, 0] = new Akv._Istisna { Kod = "298", Tutar = 20 };
+            Eski[0, 2] = new Akv._Istisna { Kod = "297", Tutar = 5 };
+            Akv.Veri.Matrah[Yil].Liste_1 = Eski;
+
+            Ekran.Tikla(M, "Btn_4");
+            ListeyeEkle(Ekran.Panel<Uc_Indirim>(M), "299", "7");
+
+            Akv._Istisna[,] Liste = Akv.Veri.Matrah[Yil].Liste_1;
+            Assert.Equal(2, Liste.GetLength(0));
+            Assert.Equal(new[] { "297", "298", "297", "299" }, new[] { Liste[0, 0].Kod, Liste[1, 0].Kod, Liste[0, 2].Kod, Liste[1, 2].Kod });
+            Assert.Equal(12, Akv.Veri.Matrah[Yil].Istisna[2]);
+            Assert.Equal("12,00", Ekran.Alan<Label>(M, "Lbl_4").Text);
+        }
+    }
 }
