@@ -19,7 +19,6 @@ static class ClsExcel
         xlApp = Interaction.CreateObject("Excel.Application");
         xlApp.DisplayAlerts = false;
         xlBook = xlApp.Workbooks.Add(Şablon);
-        SayfaSeç(1);
     }
 
     public static void SayfaSeç(int No)
