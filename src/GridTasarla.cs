@@ -154,15 +154,14 @@ static class GridTasarla
 
     public static void Yatirimlar(Ex_Grid G)
     {
-        Sütunlar(G, 7, new[]
+        Sütunlar(G, 6, new[]
         {
-            "Yatırım Adı", "Belge No", "Belge Tarihi", "Karar", "Türü", "Alt Türü", "Bölge", "Tutar", "Katkı %", "İndirim %",
+            "Yatırım Adı", "Belge No", "Belge Tarihi", "Karar", "Alt Türü", "Bölge", "Tutar", "Katkı %", "İndirim %",
             "Diğer Faal. %", "Ek Katkı", "Başlama", "Tamamlanma", "Vize", "Kapanış"
-        }, new[] { 140, 70, 75, 60, 100, 80, 45, 95, 55, 60, 60, 55, 75, 75, 75, 75 });
+        }, new[] { 140, 70, 75, 60, 80, 45, 95, 55, 60, 60, 55, 75, 75, 75, 75 });
         G.Columns[0].ReadOnly = false;
         DataGridViewComboBoxColumn Tür = new DataGridViewComboBoxColumn { HeaderText = "Türü", Width = 100, FlatStyle = FlatStyle.Flat };
         Tür.Items.AddRange("Komple Yeni Yatırım", "Tevsi", "Modernizasyon", "Ürün Çeşitlendirme", "Entegrasyon", "Nakil");
-        G.Columns.RemoveAt(4);
         G.Columns.Insert(4, Tür);
     }
 

@@ -54,11 +54,7 @@ static class Ekran
         return (T)Nesne.GetType().GetField(Ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Nesne);
     }
 
-    public static void Tikla(Control Kontrol)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Kontrol, new object[] { EventArgs.Empty });
-        Application.DoEvents();
-    }
+    public static void Tikla(Control Kontrol) { Olay(Kontrol, "OnClick", EventArgs.Empty); }
 
     /// <summary>
     /// Raises a control's event through its protected On… method, as the control itself does.
