@@ -155,6 +155,9 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
 
     private void Chk_5_CheckedChanged(object sender, System.EventArgs e)
     {
+        // Read before the border changes: under Mono a new border style recreates Pnl_5's window,
+        // and the box inside it loses focus.
+        bool Odakta = Chk_5.Focused;
         Pnl_5.BorderStyle = Chk_5.Checked ? BorderStyle.FixedSingle : BorderStyle.None;
         Txt_I1.Visible = Chk_5.Checked;
         Txt_I2.Visible = Chk_5.Checked;
@@ -167,7 +170,7 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
 
         // Only a change made by the user (the box has focus) is saved and reported. Setting
         // Checked from stored data in EskiBilgileriGöster does not mark the data as changed.
-        if (Chk_5.Focused)
+        if (Odakta)
         {
             Vergi.In5[Çeyrek] = Chk_5.Checked;
             HesaplamalariYap();

@@ -50,6 +50,29 @@ public class VergiTestleri
     }
 
     [Fact]
+    public void BeşPuanVergiIndirimiKaydedilir()
+    {
+        using (FrmAna F = Ekran.Başlat())
+        {
+            // 2025 offers all four periods and preselects "Yıl Sonu", the only one with the box.
+            Ekran.Alan<NumericUpDown>(Ekran.Alan<Uc_GenelBilgi>(F, "GenelBilgi"), "NudYil").Value = 2025;
+            Ekran.Yaz(Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi"), "Txt_1", "2.000.000");
+            Uc_VergiBilgi V = Ekran.Sayfa<Uc_VergiBilgi>(F, "Btn_Vergi", "VergiBilgi");
+            CheckBox Kutu = Ekran.Alan<CheckBox>(V, "Chk_5");
+            Kutu.Focus();
+            Kutu.Checked = true;
+            Application.DoEvents();
+            Assert.Equal("25.000,00", Ekran.Alan<TextBox>(V, "Txt_I1").Text);
+            Assert.Equal("475.000,00", Ekran.Alan<TextBox>(V, "Txt_I2").Text);
+
+            Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi");
+            Ekran.Sayfa<Uc_VergiBilgi>(F, "Btn_Vergi", "VergiBilgi");
+            Assert.True(Kutu.Checked);
+            Assert.Equal("25.000,00", Ekran.Alan<TextBox>(V, "Txt_I1").Text);
+        }
+    }
+
+    [Fact]
     public void YardimKonusuAçilirVeDüzenlenir()
     {
         using (FrmAna F = Ekran.Başlat())
