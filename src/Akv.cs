@@ -87,7 +87,7 @@ class Akv
 
         // 5. Hesaplama
             double[] Hesaplar = new double[5];
-            Hesaplar[0] = Math.Round(Matrah.M32_A[Çeyrek] * Matrah.O32_A[Çeyrek], 2) / 100;
+            Hesaplar[0] = Math.Round(Matrah.M32_A[Çeyrek] * Matrah.O32_A[Çeyrek] / 100, 2);
 
             double Oran = Veri.Mükellef.Oran - 1;
             Hesaplar[1] = Math.Round(Hesap.Hes.R4[1, 2] * Oran / 100, 2);
@@ -318,10 +318,10 @@ class Akv
         if (Matrah.Liste_2 != null)
             Uzunluk += Matrah.Liste_2.GetLength(0);
 
+        Toplam = 0;
         if (Uzunluk > 0)
         {
             _Istisna[] Liste = new _Istisna[Uzunluk];
-            Toplam = 0;
             int j = -1;
             _Istisna[,] Liste_1 = Matrah.Liste_1;
             if (Liste_1 != null)
@@ -1235,12 +1235,19 @@ class Akv
                         }
                     }
                     else
+                    {
+                        Yazıcı.Close();
+                        Genel.DosyaSil(DosyaAdi);
                         Genel.Uyar("Kurumlar vergisi hesaplama veri dosyası\nbozulmuş veya eski format olabilir.", "Hata", "");
+                        return false;
+                    }
 
                     Yazıcı.Close();
                 }
             }
         }
+        else
+            return false;
         Genel.DosyaSil(DosyaAdi);
 
         Ikv._Yatirim[] Dz = Veri.Yatirim;

@@ -81,7 +81,8 @@ public class Ex_Grid : DataGridView
 
     /// <summary>
     /// Writes the sum of the rows above into the total row of that column; a zero stays empty
-    /// unless SifirYaz is set. Rows added after the total row push it down: the caption follows.
+    /// unless SifirYaz is set. Rows inserted or removed above the total row move it: the caption
+    /// follows.
     /// </summary>
     public void SonSatirToplamAl(int Sütun, bool Kalin, bool SifirYaz = false, string Önek = "", int Satir = -1)
     {

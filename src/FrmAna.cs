@@ -79,8 +79,8 @@ public class FrmAna : Form
 		this.Cmb_EkHesap.SelectedIndex = 0;
 		GenelBilgi = new Uc_GenelBilgi();
 		this.UcKontrol_Ayarla(this.GenelBilgi);
-		// General-info changes rebuild the title (company name and period), while the other pages
-		// only enable Save.
+		// General-info changes rebuild the title (company name and period) and enable Save, while
+		// the other pages only enable Save.
 		this.GenelBilgi.Değişti += new EventHandler(this.GenelBilgi_Değişti);
 		this.MatrahBilgi = new Uc_MatrahBilgi();
 		this.UcKontrol_Ayarla(this.MatrahBilgi);
@@ -126,6 +126,7 @@ public class FrmAna : Form
 	private void GenelBilgi_Değişti(object sender, EventArgs e)
 	{
 		this.BaşliğiDeğiştir();
+		this.Lbl_Kaydet.Enabled = true;
 	}
 
 	private void Diğer_Değişti(object sender, EventArgs e)
@@ -199,7 +200,8 @@ public class FrmAna : Form
 	private void FrmAna_FormClosing(object sender, FormClosingEventArgs e)
 	{
 		// The save prompt must run before Ana.Bitir so unsaved changes can still be written out.
-		KaydetmeSorusu();
+		// A save that was asked for and did not happen keeps the window open.
+		if (!KaydetmeSorusu()) { e.Cancel = true; return; }
 		Ana.Bitir();
 	}
 
@@ -220,7 +222,7 @@ public class FrmAna : Form
 		// Focus moves away first so the control being edited commits its value before the save
 		// prompt reads the state.
 		this.Lbl_Yeni.Focus();
-		KaydetmeSorusu();
+		if (!KaydetmeSorusu()) return;
 		Akv.Yeni();
 		this.Lbl_FKaydet.Visible = false;
 		this.Btn_Genel.PerformClick();
@@ -231,7 +233,7 @@ public class FrmAna : Form
 
 	private void Lbl_Aç_Click(object sender, EventArgs e)
 	{
-		KaydetmeSorusu();
+		if (!KaydetmeSorusu()) return;
 		string dosya = Genel.AçilacakDosyaAdiÖğren("DraveLio", "", "", "");
 		if (!string.IsNullOrEmpty(dosya) && Akv.Aç(dosya))
 		{
@@ -255,12 +257,12 @@ public class FrmAna : Form
 	private bool KaydetmeSorusu()
 	{
 		// Only asks when the file panel is visible and Save is enabled, i.e. there are unsaved
-		// edits. Save is disabled after either answer, so the question is not asked twice. The
-		// return value is always true.
+		// edits. Save is disabled after No or a save that succeeded, so the question is not asked
+		// twice. The return value is false when Yes was answered and the save did not happen.
 		if (this.Pnl_Dosya.Visible && this.Lbl_Kaydet.Enabled)
 		{
 			if (System.Windows.Forms.MessageBox.Show("Değişiklikleri kaydedeyim mi?", "Dravelio", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
-				Akv.Kaydet(Akv.AktifDosya, true);
+				if (!Akv.Kaydet(Akv.AktifDosya, true)) return false;
 			this.Lbl_Kaydet.Enabled = false;
 		}
 		return true;

@@ -79,26 +79,27 @@ public partial class FrmYardim : Form
 
         // FileMode.Create truncates the file, so every topic is rewritten in this order: the
         // version string, the topic count, then title, text and size for each index.
-        BinaryWriter binWriter = new BinaryWriter(new FileStream(Dosya, FileMode.Create), Encoding.GetEncoding("windows-1254"));
-
-        binWriter.Write(DosyaVersion);
-        int c1 = Veriler.GetLength(1);
-        binWriter.Write(c1);
-
-        for (int i = 0; i < c1; i++)
+        using (BinaryWriter binWriter = new BinaryWriter(new FileStream(Dosya, FileMode.Create), Encoding.GetEncoding("windows-1254")))
         {
-            // Nulls are replaced before writing, so a later read always gets three strings per
-            // topic.
-            if (Veriler[0, i]  == null) Veriler[0, i] = "";
-            if (Veriler[1, i] == null) Veriler[1, i] = "";
-            if (Veriler[2, i] == null) Veriler[2, i] = "507|300";
+            binWriter.Write(DosyaVersion);
+            int c1 = Veriler.GetLength(1);
+            binWriter.Write(c1);
 
-            binWriter.Write((string)Veriler[0, i]);
-            binWriter.Write((string)Veriler[1, i]);
-            binWriter.Write((string)Veriler[2, i]);
+            for (int i = 0; i < c1; i++)
+            {
+                // Nulls are replaced before writing, so a later read always gets three strings per
+                // topic.
+                if (Veriler[0, i]  == null) Veriler[0, i] = "";
+                if (Veriler[1, i] == null) Veriler[1, i] = "";
+                if (Veriler[2, i] == null) Veriler[2, i] = "507|300";
+
+                binWriter.Write((string)Veriler[0, i]);
+                binWriter.Write((string)Veriler[1, i]);
+                binWriter.Write((string)Veriler[2, i]);
+            }
+
+            binWriter.Close();
         }
-
-        binWriter.Close();
 
     }
 
@@ -178,7 +179,7 @@ public partial class FrmYardim : Form
         // rendered.
         TableAçıklama += "<table width='100%'>\n" +
         "<tr><td class='td3d1'><font size=4><b>" + Başlik +
-        "</td></tr>\n<tr><td class='td3d1' style='text-align=justify; font-size: " + FSize.ToString() + "px'>";
+        "</td></tr>\n<tr><td class='td3d1' style='text-align: justify; font-size: " + FSize.ToString() + "px'>";
 
         string Mtn = null;
         if (YardimMetni != null)

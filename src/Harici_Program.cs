@@ -19,7 +19,10 @@ class Harici_Program
         {
             try
             {
-                byte[] ba = wc.DownloadData(Web_Adres.UrlKök + "Atc_Tools/Yavru/" + Program + "_md5.txt");
+                // Offline the check is skipped (Beklenen stays null), so an installed program still
+                // starts.
+                byte[] ba = null;
+                try { ba = wc.DownloadData(Web_Adres.UrlKök + "Atc_Tools/Yavru/" + Program + "_md5.txt"); } catch (WebException) { }
                 string Beklenen = ba != null ? Genel.ByteMetneÇevir(ba) : null;
                 if (Beklenen != null)
                     if (Beklenen != Genel.HashHesapla(Yavru, "Md5", "Hex"))
@@ -74,9 +77,11 @@ class Harici_Program
     {
         try
         {
-            WebClient wc = new WebClient();
-            string Adres = Web_Adres.ŞirketRating + Uygulama;
-            string Karar = Genel.ByteMetneÇevir(wc.DownloadData(Adres));
+            using (WebClient wc = new WebClient())
+            {
+                string Adres = Web_Adres.ŞirketRating + Uygulama;
+                string Karar = Genel.ByteMetneÇevir(wc.DownloadData(Adres));
+            }
         }
         catch { }
     }

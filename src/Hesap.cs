@@ -50,6 +50,7 @@ class Hesap
         Double[,] M = ManuelMatriksi(Manuel);
         Matrah.M32_A[Çeyrek] = M[7, 3];
         Matrah.O32_A[Çeyrek] = M[9, 3];
+        if (Genel.RakamYokveyaSonsuz(Matrah.O32_A[Çeyrek])) Matrah.O32_A[Çeyrek] = 0;
 
         // OranÖğren returns a percentage, so dividing by 100 gives the fraction used by the
         // bracket rates.
@@ -247,7 +248,7 @@ class Hesap
                     Double Y2 = Ikv.YenidenDeğerlemeOraniÖğren(Tr[i]); TB0.R8[i, 1] = Y2;
                     Double Y3 = Math.Round(TB0.R8[i, 0] * Y2 / 100, 2); TB0.R8[i, 2] = Y3;
                     TB0.R8[i, 3] = TB0.R8[i, 0] + TB0.R8[i, 2];
-                    TB0.R8[i, 5] = H; TB0.R8[i, 6] = Terk[0, Ç]; TB0.R8[i, 7] = Terk[0, Ç];
+                    TB0.R8[i, 5] = H; TB0.R8[i, 6] = Terk[0, Ç]; TB0.R8[i, 7] = Terk[1, Ç];
                     TB0.R8[i, 8] = TB0.R8[i, 5] + TB0.R8[i, 6] + TB0.R8[i, 7];
                     TB0.R8[i, 10] = TB0.R8[i, 3] - TB0.R8[i, 8];
                     // The remaining balance becomes the carry-over only at the period-end month.
@@ -294,7 +295,7 @@ class Hesap
                     // it changes only at the month that matches the previous period end.
                     if (i == 0) KKD = KullanilmamişKatkiDevri(Yt, Tr[i]);
                     TB0.R7[i, 3] = KKD; TB0.R7[i, 4] = TB0.R7[i, 2] + TB0.R7[i, 3];
-                    TB0.R7[i, 6] = H; TB0.R7[i, 7] = K; TB0.R7[i, 8] = Terk[0, Ç]; TB0.R7[i, 9] = Terk[0, Ç];
+                    TB0.R7[i, 6] = H; TB0.R7[i, 7] = K; TB0.R7[i, 8] = Terk[0, Ç]; TB0.R7[i, 9] = Terk[1, Ç];
                     TB0.R7[i, 10] = TB0.R7[i, 6] + TB0.R7[i, 7] + TB0.R7[i, 8] + TB0.R7[i, 9];
                     TB0.R7[i, 12] = TB0.R7[i, 4] - TB0.R7[i, 10];
                     if (Tr[i].Month == Akv.GeçenDönemSonu.Month) KKD = TB0.R7[i, 12];
@@ -476,9 +477,10 @@ class Hesap
                 }
             }
         }
-        // The overall effective reduced rate is reduced tax over base for the total rows. It is
-        // written back into the stored yearly Matrah.
+        // The overall effective reduced rate is reduced tax over base for the total rows, 0 with no
+        // base. It is written back into the stored yearly Matrah.
         double Tm2 = Hes.K1[Tm + 3, 3] / Hes.K1[Tm + 1, 3] * 100;
+        if (Genel.RakamYokveyaSonsuz(Tm2)) Tm2 = 0;
         Matrah.M32_A[Çeyrek] = Hes.K1[Tm + 1, 3];
         Matrah.O32_A[Çeyrek] = Tm2;
         Akv.Veri.Matrah[Tarih.Year - 2023] = Matrah;

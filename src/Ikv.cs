@@ -307,6 +307,9 @@ class Ikv
 
     public static _Yatirim BuÇeyrekGeçerliYatirim(_Yatirim Y, DateTime ÇeyrekTarih)
     {
+        // The copy gets its own dates and rates, so the stored investment keeps its own.
+        Y.Tarih = (DateTime[])Y.Tarih.Clone();
+        Y.Oran = (double[])Y.Oran.Clone();
         if (Y.Revize != null)
         {
             for (int i = 0; i < Y.Revize.Length; i++)

@@ -131,7 +131,7 @@ public partial class Uc_1_5Puan : UserControl
 
     private void Lbl_Key_Click(object sender, EventArgs e)
     {
-        Point P = this.PointToClient(Cursor.Position);
+        Point P = this.Parent.PointToClient(Cursor.Position);
 
         P.X = P.X - 100;
         P.Y = P.Y + 150;
@@ -157,6 +157,8 @@ public partial class Uc_1_5Puan : UserControl
         Grid[1, 10].Value = Genel.RakamYaz(Matrah.SKK[Akv.MükÇeyrek], true, true);
 
         Double[] P = Matrah.P1_5[Akv.MükÇeyrek].Rakam;
+        // Clearing zeroes the entered rows; the remainder rows are worked out again from them.
+        if (Temizle) { Array.Clear(P, 0, P.Length); Matrah = Akv.Puan_1_5_MatrahHesapla(Matrah, Akv.MükÇeyrek); }
 
         Grid[1, 1].Value = Genel.RakamYaz(P[0], true, true);
         Grid[1, 2].Value = Genel.RakamYaz(P[1], true, true);

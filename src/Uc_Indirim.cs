@@ -160,7 +160,7 @@ public partial class Uc_Indirim : UserControl
             G1[4, G1.RowCount - 1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
         else
-            G1.RowCount += 1;
+            G1.Rows.Insert(G1.RowCount - 1, 1);
 
         int SonSatir = G1.RowCount - 2;
         var Seçili = (Akv._Tür)LstKod.SelectedItem;

@@ -188,6 +188,8 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
         for (int K = 0; K < Çeyrek; K++)
             if (MaxVergi < Matrah.Vergi[K]) MaxVergi = Matrah.Vergi[K];
 
+        // Focus first, so the offered amount is stored and the payable tax follows it.
+        Txt_V3.Focus();
         Txt_V3.Text = Genel.RakamYaz(MaxVergi, true, false);
     }
 
@@ -204,8 +206,8 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
     {
         // VERGİ DEĞİŞTİ
         TextBox TB = (TextBox)sender;
-        // Text set from code, such as while loading or by Lbl_Getir, arrives here unfocused and is
-        // not written into Vergi. Only typing by the user updates the stored value.
+        // Text set from code while loading arrives here unfocused and is not written into Vergi.
+        // Typing by the user, and Lbl_Getir, which focuses the box first, update the stored value.
         if (TB.Focused)
         {
             if (TB.Equals(Txt_V3))
@@ -271,9 +273,7 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
 
         // %5 INDIRILECEK VERGİ
         Txt_I1.Text = Genel.RakamYaz(Vergi.KI5[Çeyrek]);
-        // When ONV is exactly zero neither branch runs, so Txt_I2 and Lbl_I2 keep whatever they
-        // last showed.
-        if (Vergi.ONV[Çeyrek] > 0)
+        if (Vergi.ONV[Çeyrek] >= 0)
         {
             Txt_I2.Text = Genel.RakamYaz(Vergi.ONV[Çeyrek]);
             Lbl_I2.Text = "Ödenecek Vergi... (V= G-H)";

@@ -104,7 +104,7 @@ public class Uc_Yatirim : UserControl
     {
       if (Grid_1.Cursor == Cursors.Hand) 
       {
-        Point pnt = this.PointToClient(Cursor.Position);
+        Point pnt = this.Parent.PointToClient(Cursor.Position);
         pnt.X -= 100; pnt.Y += 150;
         UcKontrol_Göster(KDA, pnt);
         KDA.Başla(e.RowIndex);

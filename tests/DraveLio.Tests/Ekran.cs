@@ -14,11 +14,14 @@ using Xunit;
 static class Ekran
 {
     /// <summary>
-    /// Message boxes seen since the window started; each is answered with Yanıt.
+    /// Message boxes seen since the window started; each is answered with Yanıt. A file dialog is
+    /// cancelled once it has been open for a second: Mono's hangs if cancelled while it still
+    /// reads its folder.
     /// </summary>
     public static readonly List<string> Mesajlar = new List<string>();
     public static DialogResult Yanıt = DialogResult.No;
     static Timer Yanıtçı;
+    static int DosyaBekle;
 
     static void MesajlariYanıtla()
     {
@@ -33,6 +36,9 @@ static class Ekran
                 Mesajlar.Add(Metin != null ? (string)Metin.GetValue(Kutu) : Kutu.Text);
                 Kutu.DialogResult = Yanıt;
             }
+            Form Dosya = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+            if (Dosya == null) DosyaBekle = 0;
+            else if (++DosyaBekle == 20) Dosya.CancelButton.PerformClick();
         };
         Yanıtçı.Start();
     }
@@ -40,6 +46,7 @@ static class Ekran
     public static FrmAna Başlat(int Yil = 2026, int Ay = 12)
     {
         MesajlariYanıtla();
+        Yanıt = DialogResult.No;
         Akv.SonTarih = new DateTime(Yil, Ay, 13);
         Web_Adres.AdresleriDeğiştir();
         DraveLio.Ana.ResourceDosyalariAktar();

@@ -38,6 +38,10 @@ public class ExcelTestleri
                 for (int j = 0; j < 3; j++)
                     Assert.Equal(Genel.RakamDeğeri((string)Tablo_4[j + 1, i].Value), double.Parse(Değer("HIJ"[j] + (20 + i).ToString()), CultureInfo.InvariantCulture));
             Assert.Equal("1000000", Değer("H23"));
+
+            Ekran.Tikla(P, "Lbl_Temizle_3");
+            Assert.Equal("", Ekran.Alan<Ex_Grid>(P, "Grid_1")[1, 1].Value);
+            Assert.Equal("250.000,00", Ekran.Alan<Label>(M, "Lbl_15").Text);
         }
     }
 }

@@ -23,6 +23,17 @@ public class GenelTestleri
             Assert.Equal("31.03.2026", Ekran.Alan<Label>(G, "Lbl_Bilanço").Text);
             Assert.Equal(23, Akv.Veri.Mükellef.Oran);
             Assert.Equal(0, Akv.MükÇeyrek);
+
+            // Yes to the save question, then the file dialog, opened on an empty folder, is
+            // cancelled: nothing is lost.
+            string Klasör = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dravelio-bos")).FullName;
+            Ekran.Yanıt = DialogResult.Yes;
+            Ekran.Tikla(F, "Lbl_Yeni");
+            Environment.CurrentDirectory = Klasör;
+            Assert.Contains("Değişiklikleri kaydedeyim mi?", Ekran.Mesajlar);
+            Assert.Equal("Örnek A.Ş.", Akv.Veri.Mükellef.Unvan);
+            Assert.True(Ekran.Alan<Control>(F, "Lbl_Kaydet").Enabled);
         }
     }
 

@@ -99,6 +99,24 @@ public class HesapTestleri
     }
 
     [Fact]
+    public void TerkinlerAyriSayilirKazançsizOranSifir()
+    {
+        Akv._Matrah M = Hazirla(1000000);
+        Ikv._Yatirim Y = Yatirim();
+        Y.Tarih[3] = new DateTime(2026, 3, 31);
+        Y.Çeyrek[3].Terkin[0, 0] = 500;
+        Y.Çeyrek[3].Terkin[0, 2] = 1000;
+        Akv.Veri.Yatirim = new[] { Y };
+        M = Akv.MatrahHesapla(M, 2);
+        Hesap._YtTablo T = Hesap.Hes.Tablo[0];
+        Assert.Equal(500, T.R7[T.R7.GetLength(0) - 1, 10]);
+        Assert.Equal(1000, T.R8[T.R8.GetLength(0) - 1, 8]);
+        // No investment earnings this quarter: no reduced base, and a rate of 0.
+        Assert.Equal(0, M.M32_A[2]);
+        Assert.Equal(0, M.O32_A[2]);
+    }
+
+    [Fact]
     public void RevizeTarihindenSonraGeçerli()
     {
         Ikv._Yatirim Y = Yatirim();
@@ -113,9 +131,11 @@ public class HesapTestleri
         Assert.Equal(12000000, G.Tutar);
         Assert.Equal("R1", G.BelgeNo);
         Assert.Equal(new double[] { 40, 70, 60, 0 }, G.Oran);
+        Assert.Equal(30, Ikv.BuÇeyrekGeçerliYatirim(Y, new DateTime(2025, 3, 31)).Oran[0]);
 
         Ikv._Yatirim Eski = Yatirim();
         Eski.Oran[3] = 15;
+        Ikv.BuÇeyrekGeçerliYatirim(Eski, new DateTime(2022, 12, 31));
         Assert.Equal(new double[] { 45, 100, 100, 15 }, Ikv.BuÇeyrekGeçerliYatirim(Eski, new DateTime(2022, 12, 31)).Oran);
     }
 

@@ -72,6 +72,9 @@ public class KuralTestleri
         Assert.Equal(2, Akv.AsgariIndirimListesi(ref Toplam, 2, M, 2).Length);
         Assert.Equal(50, Toplam);
         Assert.Null(Akv.AsgariIndirimListesi(ref Toplam, 1, M, 0));
+        Toplam = 50;
+        Assert.Null(Akv.AsgariIndirimListesi(ref Toplam, 2, new Akv._Matrah(), 2));
+        Assert.Equal(0, Toplam);
     }
 
     [Fact]

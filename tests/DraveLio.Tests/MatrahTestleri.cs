@@ -69,6 +69,18 @@ public class MatrahTestleri
             Assert.Equal(new[] { "297", "298", "297", "299" }, new[] { Liste[0, 0].Kod, Liste[1, 0].Kod, Liste[0, 2].Kod, Liste[1, 2].Kod });
             Assert.Equal(12, Akv.Veri.Matrah[Yil].Istisna[2]);
             Assert.Equal("12,00", Ekran.Alan<Label>(M, "Lbl_4").Text);
+
+            // A second entry goes above the total row, which keeps its caption and clear-all eraser.
+            Ekran.Tikla(M, "Btn_7");
+            Uc_Indirim Indirim = Ekran.Panel<Uc_Indirim>(M);
+            Ekran.Yaz(Indirim, "Txt_2", "1");
+            Ekran.Tikla(Indirim, "Btn_Ekle");
+            Ekran.Yaz(Indirim, "Txt_2", "2");
+            Ekran.Tikla(Indirim, "Btn_Ekle");
+            Ex_Grid G = Ekran.Alan<Ex_Grid>(Indirim, "Grid_1");
+            Assert.Equal("Bu satırı sil", G[4, 1].ToolTipText);
+            Assert.Equal("Tümünü Sil", G[4, 2].ToolTipText);
+            Assert.Equal("3,00", G[3, 2].Value);
         }
     }
 }

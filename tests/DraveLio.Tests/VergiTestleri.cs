@@ -41,6 +41,11 @@ public class VergiTestleri
             Assert.Equal("130.000,00", Ekran.Alan<TextBox>(V, "Txt_V7").Text);
             Assert.True(Ekran.Alan<Control>(F, "Lbl_Kaydet").Enabled);
 
+            // No tax in the earlier quarters: the fetched 0 replaces the typed 100.000.
+            Ekran.Tikla(V, "Lbl_Getir");
+            Assert.Equal("0,00", Ekran.Alan<TextBox>(V, "Txt_V3").Text);
+            Assert.Equal("232.500,00", Ekran.Alan<TextBox>(V, "Txt_V4").Text);
+
             Ekran.Tikla(V, "Btn_1");
             Assert.True(Ekran.Alan<Control>(F, "MatrahBilgi").Visible);
             Ekran.Sayfa<Uc_VergiBilgi>(F, "Btn_Vergi", "VergiBilgi");

@@ -34,6 +34,8 @@ public class YatirimTestleri
             Ekran.Olay(YG, "OnCellMouseMove", new DataGridViewCellMouseEventArgs(5, 0, 5, 5, Fare));
             Ekran.Olay(YG, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(5, 0, 5, 5, Fare));
             Assert.True(Ekran.Panel<Uc_KDA>(M).Visible);
+            System.Drawing.Point İmleç = F.PointToClient(Cursor.Position);
+            Assert.Equal(new System.Drawing.Point(İmleç.X - 100, İmleç.Y + 150), Ekran.Panel<Uc_KDA>(M).Location);
 
             Ekran.HücreYaz(YG, 3, 0, "400.000");
             Assert.Equal("%10,00", Ekran.Alan<Label>(M, "Lbl_Oran").Text);
