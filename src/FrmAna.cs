@@ -22,7 +22,7 @@ public class FrmAna : Form
 
 	private Uc_Asgari Asgari;
 
-	private Uc_Recorta Recorta;
+	private Uc_Yatirimlar Yatirimlar;
 
 	private System.Windows.Forms.ToolTip TBilgi;
 
@@ -48,7 +48,7 @@ public class FrmAna : Form
 
 	private System.Windows.Forms.Label Lbl_Kaydet;
 
-	private System.Windows.Forms.Button Btn_Recorta;
+	private System.Windows.Forms.Button Btn_Yatirimlar;
 
 	private Panel Pnl_Diğer;
 
@@ -94,9 +94,9 @@ public class FrmAna : Form
 		this.Asgari = new Uc_Asgari();
 		this.UcKontrol_Ayarla(this.Asgari);
 		this.Asgari.Değişti += new EventHandler(this.Diğer_Değişti);
-		this.Recorta = new Uc_Recorta();
-		this.UcKontrol_Ayarla(this.Recorta);
-		this.Recorta.Değişti += new EventHandler(this.Diğer_Değişti);
+		this.Yatirimlar = new Uc_Yatirimlar();
+		this.UcKontrol_Ayarla(this.Yatirimlar);
+		this.Yatirimlar.Değişti += new EventHandler(this.Diğer_Değişti);
 		this.Icon = Ana.IkonÖğren();
 		this.Başlik.Başlat(this.Icon, this.Text, true, true);
 		this.Başlik.TamEkranYap();
@@ -165,15 +165,15 @@ public class FrmAna : Form
 		this.MatrahBilgi.Visible = btn.Equals(this.Btn_Matrah);
 		this.VergiBilgi.Visible = btn.Equals(this.Btn_Vergi);
 		this.Asgari.Visible = btn.Equals(this.Btn_Asgari);
-		this.Recorta.Visible = btn.Equals(this.Btn_Recorta);
+		this.Yatirimlar.Visible = btn.Equals(this.Btn_Yatirimlar);
 		if (btn.Equals(this.Btn_Genel))
 		{
 			this.UcKontrol_Göster(this.GenelBilgi);
 		}
-		else if (btn.Equals(this.Btn_Recorta))
+		else if (btn.Equals(this.Btn_Yatirimlar))
 		{
-			this.UcKontrol_Göster(this.Recorta);
-			this.Recorta.Başla();
+			this.UcKontrol_Göster(this.Yatirimlar);
+			this.Yatirimlar.Başla();
 		}
 		else if (btn.Equals(this.Btn_Matrah))
 		{
@@ -248,8 +248,8 @@ public class FrmAna : Form
 				this.Asgari.Başla();
 			else if (this.VergiBilgi.Visible)
 				this.VergiBilgi.Başla();
-			else if (this.Recorta.Visible)
-				this.Recorta.Başla();
+			else if (this.Yatirimlar.Visible)
+				this.Yatirimlar.Başla();
 			this.Lbl_Kaydet.Enabled = false;
 		}
 	}
@@ -328,7 +328,7 @@ public class FrmAna : Form
 		this.Btn_Vergi = new System.Windows.Forms.Button();
 		this.Lbl_Aktif = new System.Windows.Forms.Label();
 		this.Btn_Asgari = new System.Windows.Forms.Button();
-		this.Btn_Recorta = new System.Windows.Forms.Button();
+		this.Btn_Yatirimlar = new System.Windows.Forms.Button();
 		this.Pnl_Diğer = new System.Windows.Forms.Panel();
 		this.Cmb_EkHesap = new System.Windows.Forms.ComboBox();
 		this.Lbl_Başlik = new System.Windows.Forms.Label();
@@ -543,25 +543,25 @@ public class FrmAna : Form
 		this.Btn_Asgari.UseVisualStyleBackColor = true;
 		this.Btn_Asgari.Click += new System.EventHandler(this.Btn_Genel_Click);
 		// 
-		// Btn_Recorta
+		// Btn_Yatirimlar
 		// 
-		this.Btn_Recorta.AutoSize = true;
-		this.Btn_Recorta.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-		this.Btn_Recorta.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.Btn_Recorta.FlatAppearance.BorderSize = 0;
-		this.Btn_Recorta.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(192, 255, 192);
-		this.Btn_Recorta.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(255, 255, 192);
-		this.Btn_Recorta.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-		this.Btn_Recorta.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-		this.Btn_Recorta.Image = ((System.Drawing.Image)(resources.GetObject("Btn_Recorta.Image")));
-		this.Btn_Recorta.Location = new System.Drawing.Point(173, 30);
-		this.Btn_Recorta.Name = "Btn_Recorta";
-		this.Btn_Recorta.Size = new System.Drawing.Size(73, 90);
-		this.Btn_Recorta.TabIndex = 239;
-		this.Btn_Recorta.Text = "Yatırımlar";
-		this.Btn_Recorta.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-		this.Btn_Recorta.UseVisualStyleBackColor = true;
-		this.Btn_Recorta.Click += new System.EventHandler(this.Btn_Genel_Click);
+		this.Btn_Yatirimlar.AutoSize = true;
+		this.Btn_Yatirimlar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+		this.Btn_Yatirimlar.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.Btn_Yatirimlar.FlatAppearance.BorderSize = 0;
+		this.Btn_Yatirimlar.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(192, 255, 192);
+		this.Btn_Yatirimlar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+		this.Btn_Yatirimlar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+		this.Btn_Yatirimlar.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+		this.Btn_Yatirimlar.Image = ((System.Drawing.Image)(resources.GetObject("Btn_Yatirimlar.Image")));
+		this.Btn_Yatirimlar.Location = new System.Drawing.Point(173, 30);
+		this.Btn_Yatirimlar.Name = "Btn_Yatirimlar";
+		this.Btn_Yatirimlar.Size = new System.Drawing.Size(73, 90);
+		this.Btn_Yatirimlar.TabIndex = 239;
+		this.Btn_Yatirimlar.Text = "Yatırımlar";
+		this.Btn_Yatirimlar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+		this.Btn_Yatirimlar.UseVisualStyleBackColor = true;
+		this.Btn_Yatirimlar.Click += new System.EventHandler(this.Btn_Genel_Click);
 		// 
 		// Pnl_Diğer
 		// 
@@ -635,7 +635,7 @@ public class FrmAna : Form
 		this.ClientSize = new System.Drawing.Size(1029, 640);
 		this.Controls.Add(this.Pnl_Dosya);
 		this.Controls.Add(this.Pnl_Diğer);
-		this.Controls.Add(this.Btn_Recorta);
+		this.Controls.Add(this.Btn_Yatirimlar);
 		this.Controls.Add(this.Btn_Asgari);
 		this.Controls.Add(this.Lbl_Aktif);
 		this.Controls.Add(this.Lbl_Hakkinda);

@@ -12,7 +12,7 @@ public class YatirimTestleri
         {
             Ekran.Yaz(Ekran.Sayfa<Uc_MatrahBilgi>(F, "Btn_Matrah", "MatrahBilgi"), "Txt_1", "1.000.000");
 
-            Uc_Recorta R = Ekran.Sayfa<Uc_Recorta>(F, "Btn_Recorta", "Recorta");
+            Uc_Yatirimlar R = Ekran.Sayfa<Uc_Yatirimlar>(F, "Btn_Yatirimlar", "Yatirimlar");
             Ekran.Tikla(R, "Btn_Ekle");
             Ex_Grid G = Ekran.Alan<Ex_Grid>(R, "Grid_1");
             Ekran.HücreYaz(G, 4, 0, "Tevsi");

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Investments page: the incentive-certificate investments (Akv.Veri.Yatirim), the selected
 /// one's quarterly amounts for the chosen year, and its revisions.
 /// </summary>
-public class Uc_Recorta : UserControl
+public class Uc_Yatirimlar : UserControl
 {
     private int YilKonum;
     private int Seçili = -1;
@@ -25,7 +25,7 @@ public class Uc_Recorta : UserControl
     private Button Btn_RSil;
     private System.ComponentModel.IContainer components = null;
 
-    public Uc_Recorta()
+    public Uc_Yatirimlar()
     {
         InitializeComponent();
     }
@@ -261,7 +261,7 @@ public class Uc_Recorta : UserControl
         AutoScaleDimensions = new SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;
         BackColor = Color.FromArgb(247, 247, 196);
-        Name = "Uc_Recorta";
+        Name = "Uc_Yatirimlar";
         Size = new Size(1000, 528);
         ResumeLayout(false);
     }
