@@ -1,14 +1,7 @@
-using Microsoft.Office.Interop.Excel;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DataGridView = System.Windows.Forms.DataGridView;
-using Label = System.Windows.Forms.Label;
-using PictureBox = System.Windows.Forms.PictureBox;
-using Point = System.Drawing.Point;
-using ToolTip = System.Windows.Forms.ToolTip;
-using UserControl = System.Windows.Forms.UserControl;
 using DraveLio;
 
 /// <summary>
