@@ -132,9 +132,9 @@ class Hesap
 
                 for (Int32 i = 0; i < 3; i++) Hes.Tablo[Y].R0[i] = Yt.Oran[i];
                 Yt.Durum[0] = Ikv.TamamlanmaDurumu(Yt);
-                Double[] R1; R1 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Tarih,1);
-                Double[] R2; R2 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Tarih,2);
-                Double[] R3; R3 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Akv.BilançoTarih,3);
+                Double[] R1 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Tarih,1);
+                Double[] R2 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Tarih,2);
+                Double[] R3 = Ikv.ToplamRakamlariÖğren(Y, Yt.Tarih[2], Akv.BilançoTarih,3);
 
                 TB0.R1[0] = Yt.Tutar;
                 TB0.R1[1] = R1[0];
@@ -302,7 +302,7 @@ class Hesap
                 }
             }
             else TB0.R7 = null;
-            TB0 = Hes.Tablo[Y] = TB0;
+            Hes.Tablo[Y] = TB0;
         }
     }
 
@@ -430,7 +430,7 @@ class Hesap
         Int32 x = YtListe.Length > 1 ? YtListe.Length * 4 + 4 : YtListe.Length * 4;
 
         Hes.K1 = new Double[x, 8];
-        double tx = (x - 4); int Tm = (int)tx;
+        int Tm = x - 4;
         Double[] VO = NormalVergiOranlari();
 
         for (Int32 i = 0; i < YtListe.Length; i++)
@@ -602,10 +602,10 @@ class Hesap
     private static Double[] IndirimliVergiOranlari(Int32 YtNo, Double[] NVO)
     {
         Double[] IVO = new double[3];
-        Double BeşYergi = Hes.Tablo[YtNo].R0[1];
+        Double IndirimOrani = Hes.Tablo[YtNo].R0[1];
         // The reduced rate cuts the normal rate by the percentage in R0[1]. For example, 0.25 with
         // 60 gives 0.10.
-        for (Int32 i = 0; i < 3; i++) IVO[i] = NVO[i] - ((NVO[i] * BeşYergi) / 100);
+        for (Int32 i = 0; i < 3; i++) IVO[i] = NVO[i] - ((NVO[i] * IndirimOrani) / 100);
         return IVO;
     }
 }

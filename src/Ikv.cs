@@ -24,8 +24,7 @@ class Ikv
 
         public override string ToString()
         {
-            string Sonuc = Ad + " (" + BelgeNo + ")";
-            return Sonuc;
+            return Ad + " (" + BelgeNo + ")";
         }
     }
     
@@ -65,10 +64,10 @@ class Ikv
         }
         else
         {   //Dizinin orjinal boyutunu sakla.
-            int YeskiBoyut = Çeyrek.Length;
+            int EskiBoyut = Çeyrek.Length;
 
             Array.Resize(ref Çeyrek, YilAdet());
-            for (int Yıl = YeskiBoyut; Yıl < Çeyrek.Length; Yıl++) Çeyrek[Yıl] = YeniÇeyrek();
+            for (int Yıl = EskiBoyut; Yıl < Çeyrek.Length; Yıl++) Çeyrek[Yıl] = YeniÇeyrek();
         }
         return Çeyrek;
     }
@@ -137,8 +136,7 @@ class Ikv
             DateTime Bitir = TamamTarih(Yt, true);
             if (Bitir < new DateTime(2000, 1, 1)) Bitir = Hesap.Tarih;
 
-            DateTime[] Sonuc = ÜçAylikDönemleriÖğren(Başla, Bitir, false);
-            return Sonuc;
+            return ÜçAylikDönemleriÖğren(Başla, Bitir, false);
         }
         else
             return null;
@@ -155,8 +153,7 @@ class Ikv
 
             DateTime Bitir = Hesap.Tarih;
 
-            DateTime[] Sonuc = ÜçAylikDönemleriÖğren(Başla, Bitir, false);
-            return Sonuc;
+            return ÜçAylikDönemleriÖğren(Başla, Bitir, false);
         }
         else
             return null;
@@ -177,7 +174,7 @@ class Ikv
 
     public static DateTime TamamTarih(_Yatirim Yt, bool HesapTarihiniAşmasin = true)
     {
-        DateTime GTarih = TamamanmaTarihi(Yt);
+        DateTime GTarih = TamamlanmaTarihi(Yt);
 
         if (HesapTarihiniAşmasin)
             if (GTarih > Hesap.Tarih) GTarih = Hesap.Tarih;
@@ -185,7 +182,7 @@ class Ikv
         return GTarih;
     }
 
-    static DateTime TamamanmaTarihi(_Yatirim Yt)
+    static DateTime TamamlanmaTarihi(_Yatirim Yt)
     {
         DateTime Tarih = Yt.Tarih[3];
         if (Tarih < new DateTime(2000, 1, 1))
@@ -213,7 +210,7 @@ class Ikv
 
     public static bool TamamlanmaDurumu(_Yatirim Yt)
     {
-        DateTime Tarih = TamamanmaTarihi(Yt);
+        DateTime Tarih = TamamlanmaTarihi(Yt);
 
         if (Tarih > new DateTime(2000, 1, 1) && Tarih < Hesap.Tarih) return true; else return false;
     }
