@@ -93,9 +93,9 @@ public partial class FrmYardim : Form
                 if (Veriler[1, i] == null) Veriler[1, i] = "";
                 if (Veriler[2, i] == null) Veriler[2, i] = "507|300";
 
-                binWriter.Write((string)Veriler[0, i]);
-                binWriter.Write((string)Veriler[1, i]);
-                binWriter.Write((string)Veriler[2, i]);
+                binWriter.Write(Veriler[0, i]);
+                binWriter.Write(Veriler[1, i]);
+                binWriter.Write(Veriler[2, i]);
             }
 
             binWriter.Close();

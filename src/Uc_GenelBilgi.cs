@@ -172,7 +172,7 @@ public partial class Uc_GenelBilgi : UserControl
         DtTarih.MaxDate = D;
 
         // AKV-Asgari kurumlar vergiye tabi mi?
-        bool Lb_Akv = NudYil.Value > 2024 ? true : false;
+        bool Lb_Akv = NudYil.Value > 2024;
         if (Chk_Son3Yil.Checked)
         {
             if (!Chk_Devir.Checked)

@@ -104,13 +104,13 @@ public class Uc_VergiBilgi : System.Windows.Forms.UserControl
 
     private void EskiBilgileriGöster()
     {
-        // MATREH - VERGİ
+        // MATRAH - VERGİ
         Txt_1.Text = Genel.RakamYaz(Matrah.KVM[Çeyrek] - Matrah.MGOE[Çeyrek]);
         var Oran = Akv.Veri.Mükellef.Oran;
         // OGV is the tax on the extra base alone, rounded to two decimals: an MGOE of 10000 at an
         // Oran of 25 gives 2500.00. It is taken out of the regular figures so they can be set
         // against the minimum tax.
-        var OGV = Math.Round((Matrah.MGOE[Çeyrek] * Oran) / 100f, 2);
+        var OGV = Math.Round((Matrah.MGOE[Çeyrek] * Oran) / 100, 2);
         Txt_2.Text = Genel.RakamYaz(Matrah.Vergi[Çeyrek] - OGV);
         Txt_8.Text = Genel.RakamYaz(Matrah.MGOE[Çeyrek]);
         Txt_9.Text = Genel.RakamYaz(OGV);
